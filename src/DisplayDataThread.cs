@@ -66,7 +66,7 @@ namespace AIPanel {
                 }
             }
             if (dataList.Count != 0) {
-                m_AIFrm.Invoke(m_AIFrm.m_ShowDisplayWaveDelegate, new object[] { dataList, timeList.ToArray(), everyChansNum });
+                m_AIFrm.Invoke(m_AIFrm.m_ShowDisplayWaveDelegate, new object[] { dataList, timeList.ToArray(), dataList.Count });
                 dataList.Clear();
                 timeList.Clear();
                 MessageBox.Show("数据回读完成");
