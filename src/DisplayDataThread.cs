@@ -40,12 +40,12 @@ namespace AIPanel {
                     for (int i = 1; i < dataSplitArr.Length; i++) {
                         channelsNameList.Add(dataSplitArr[i]);
                     }
-                    m_AIFrm.Invoke(m_AIFrm.m_UpdataDisplayChartDelegate, new object[] { channelsNameList });
                     // Rows buffered under the previous header are shown before moving on.
                     if(dataList.Count!=0)
                     m_AIFrm.Invoke(m_AIFrm.m_ShowDisplayWaveDelegate, new object[] { dataList, timeList.ToArray(), dataList.Count });
                     dataList.Clear();
                     timeList.Clear();
+                    m_AIFrm.Invoke(m_AIFrm.m_UpdataDisplayChartDelegate, new object[] { channelsNameList });
                 }
                 else {
                     dataSplitArr = dataStr.Split(Convert.ToChar(','));

@@ -167,7 +167,7 @@ namespace AIPanel.Tests
         [Fact]
         public void Replay_DrawsEachSectionUnderItsNamesAndTheLastPartChunk()
         {
-            StringBuilder csv = new StringBuilder("时间,x,y\n0,1,2\n时间,ai0,ai1\n");
+            StringBuilder csv = new StringBuilder("时间,x\n0,1\n时间,ai0,ai1\n");
             for (int i = 0; i < 1500; i++)
                 csv.Append(i / 1000.0).Append(',').Append(i).Append(',').Append(-i).Append('\n');
             string file = Path.GetTempFileName();
