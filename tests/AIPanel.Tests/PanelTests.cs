@@ -185,6 +185,23 @@ namespace AIPanel.Tests
             Assert.Equal(476, curves[1].Points.Count);
             Assert.Equal(-1024, curves[1].Points[0].Y);
             Assert.Equal(1.499, curves[0].Points[475].X, 6);
+
+            // A field that does not parse shows the error and still closes the file.
+            List<string> errors = new List<string>();
+            AI_Panel.ShowError_Delegate shown = Panel.m_ShowErrorDelegate;
+            Panel.m_ShowErrorDelegate = error => errors.Add(error);
+            File.WriteAllText(file, "时间,ai0\n0,1\n0.001,x\n", Encoding.UTF8);
+            StreamReader reader = new StreamReader(file, Encoding.UTF8);
+            try
+            {
+                new DisplayDataThread(Panel, reader).UpdataWave();
+            }
+            finally
+            {
+                Panel.m_ShowErrorDelegate = shown;
+            }
+            Assert.Single(errors);
+            Assert.Null(reader.BaseStream);
         }
 
         [Fact]
