@@ -100,6 +100,7 @@ namespace AIPanel
                 }
                 //to stop and clear task when error happened
                 m_Task.TaskAction.Stop();
+                AI_Panel.m_Start = false;
                 m_Task.TaskAction.Clear();
             }
         }
