@@ -35,7 +35,7 @@ namespace AIPanel {
                 while (AI_Panel.m_reading && (dataStr = m_streamReader.ReadLine()) != null) {
                     // A header line holds the channel names and starts a new section.
                     if (dataStr.Contains("时间")) {
-                        dataSplitArr = dataStr.Split(Convert.ToChar(','));
+                        dataSplitArr = dataStr.Split(',');
                         List<string> channelsNameList = new List<string>();
                         // Column 0 is the time column, so channel names start at index 1.
                         for (int i = 1; i < dataSplitArr.Length; i++) {
@@ -49,7 +49,7 @@ namespace AIPanel {
                         m_AIFrm.Invoke(m_AIFrm.m_UpdataDisplayChartDelegate, new object[] { channelsNameList });
                     }
                     else {
-                        dataSplitArr = dataStr.Split(Convert.ToChar(','));
+                        dataSplitArr = dataStr.Split(',');
                         // Column 0 of a data row is the timestamp and the remaining columns are
                         // channel values.
                         timeList.Add(Convert.ToDouble(dataSplitArr[0]));
@@ -79,7 +79,6 @@ namespace AIPanel {
             }
             finally {
                 if (m_streamReader != null) {
-                    m_streamReader.Dispose();
                     m_streamReader.Dispose();
                 }
             }
