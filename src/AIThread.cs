@@ -29,7 +29,7 @@ namespace AIPanel
         {
             double[,] data = null;
             double[] soloData = null;
-            int byteRead = 0;//byteRead indicates per channel number of values
+            int samplesPerChanRead = 0;
             try
             {
                 // A sample mode equal to zero skips timing and trigger setup, so the task starts
@@ -45,10 +45,10 @@ namespace AIPanel
                 switch (m_SampleParameters.sampleMode)
                 { 
                 case SampleQuantityMode.FINITE_SAMPS: // finate sample
-                    m_Task.AnalogMultiChannelReader.ReadMultiSampleDouble(m_SampleParameters.timeout, ref data, ref byteRead);     //ReadMultiSample method of AnalogMultiChannelReader is called to read the data
+                    m_Task.AnalogMultiChannelReader.ReadMultiSampleDouble(m_SampleParameters.timeout, ref data, ref samplesPerChanRead);     //ReadMultiSample method of AnalogMultiChannelReader is called to read the data
                     // Invoke blocks until the form has drawn the data, so the UI thread handles
                     // each buffer before the next read replaces it.
-                    m_AIFrm.Invoke(m_AIFrm.m_ShowWaveDelegate, new object[] {data, byteRead, m_SampleParameters.sampleRate });      //To show waveform 
+                    m_AIFrm.Invoke(m_AIFrm.m_ShowWaveDelegate, new object[] {data, samplesPerChanRead, m_SampleParameters.sampleRate });      //To show waveform 
                         break;
                case SampleQuantityMode.CONTINUOUS_SAMPS: // continous sample multi point
                     // Both flags are static on AI_Panel and are re-read each pass, so the loop
@@ -56,8 +56,8 @@ namespace AIPanel
                     // read.
                     while (AI_Panel.m_Sampling && !AI_Panel.m_ParametersChanged)                                                    // If stop is not clicked and sampling parameters is not changed
                     {
-                        m_Task.AnalogMultiChannelReader.ReadMultiSampleDouble(m_SampleParameters.timeout, ref data, ref byteRead);   //ReadMultiSample method of AnalogMultiChannelReader is called to read the data
-                        m_AIFrm.Invoke(m_AIFrm.m_ShowWaveDelegate, new object[] { data, byteRead, m_SampleParameters.sampleRate }); //To show waveform
+                        m_Task.AnalogMultiChannelReader.ReadMultiSampleDouble(m_SampleParameters.timeout, ref data, ref samplesPerChanRead);   //ReadMultiSample method of AnalogMultiChannelReader is called to read the data
+                        m_AIFrm.Invoke(m_AIFrm.m_ShowWaveDelegate, new object[] { data, samplesPerChanRead, m_SampleParameters.sampleRate }); //To show waveform
                     }
                         break;
                 default: // other situation

@@ -21,15 +21,15 @@ namespace AIPanel {
         public void UpdataWave() {
             string dataStr = "";
             string[] dataSplitArr = null;
-            int everyChansNum = 0;
+            int samplesPerChan = 0;
             List<double[]> dataList = new List<double[]>();
             List<double> timeList = new List<double>();
             List<string> channelsName = new List<string>();
             // A samples-per-channel setting of zero falls back to chunks of 1024 rows.
             if (m_AIFrm.m_SampleParameters.samplePerChan == 0)
-                everyChansNum = 1024;
+                samplesPerChan = 1024;
             else
-                everyChansNum = m_AIFrm.m_SampleParameters.samplePerChan;
+                samplesPerChan = m_AIFrm.m_SampleParameters.samplePerChan;
             try {
                 // Clearing AI_Panel.m_reading stops playback before the next line is read.
                 while (AI_Panel.m_reading && (dataStr = m_streamReader.ReadLine()) != null) {
@@ -56,10 +56,10 @@ namespace AIPanel {
                         string[] arr = new string[dataSplitArr.Length - 1];
                         Array.Copy(dataSplitArr, 1, arr, 0, arr.Length);
                         dataList.Add(Array.ConvertAll(arr, s => double.Parse(s)));
-                        // With everyChansNum = 1024, the chart is updated after rows 1024, 2048 and so
+                        // With samplesPerChan = 1024, the chart is updated after rows 1024, 2048 and so
                         // on.
-                        if (dataList.Count % everyChansNum == 0) {
-                            m_AIFrm.Invoke(m_AIFrm.m_ShowDisplayWaveDelegate, new object[] { dataList, timeList.ToArray(), everyChansNum });
+                        if (dataList.Count % samplesPerChan == 0) {
+                            m_AIFrm.Invoke(m_AIFrm.m_ShowDisplayWaveDelegate, new object[] { dataList, timeList.ToArray(), samplesPerChan });
                             dataList.Clear();
                             timeList.Clear();
                         }
