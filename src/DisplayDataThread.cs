@@ -24,7 +24,6 @@ namespace AIPanel {
             int samplesPerChan = 0;
             List<double[]> dataList = new List<double[]>();
             List<double> timeList = new List<double>();
-            List<string> channelsName = new List<string>();
             // A samples-per-channel setting of zero falls back to chunks of 1024 rows.
             if (m_AIFrm.m_SampleParameters.samplePerChan == 0)
                 samplesPerChan = 1024;
